@@ -1,0 +1,11 @@
+using System.Net.Http;
+
+namespace pribeRel.Services.Http.Contract
+{
+    public interface IRedirectionRequestBuilder
+    {
+        bool IsARedirect(HttpResponseMessage response);
+
+        HttpRequestMessage Build(HttpRequestMessage request, HttpResponseMessage response);
+    }
+}

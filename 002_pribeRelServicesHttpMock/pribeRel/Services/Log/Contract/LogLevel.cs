@@ -1,0 +1,10 @@
+namespace pribeRel.Services.Log.Contract
+{
+    public enum LogLevel
+    {
+        DEBUG,
+        INFO,
+        WARN,
+        ERROR
+    }
+}
