@@ -219,8 +219,8 @@ namespace pribeRel.Services.Http.Mock
 
         async Task<IDictionary<string, object>> GetBodyParameters(HttpRequestMessage request)
         {
-            // Throws when the request has no content, as with a typical GET.
-            var content = await request.Content.ReadAsStringAsync();
+            // A request without content, as with a typical GET, has no body fields.
+            var content = request.Content == null ? string.Empty : await request.Content.ReadAsStringAsync();
             var parameters =
                 string.IsNullOrEmpty(content) || request.Content.Headers.ContentType.MediaType == "application/json"
                 ? JsonConvert.DeserializeObject<IDictionary<string, object>>(content)
@@ -367,11 +367,11 @@ namespace pribeRel.Services.Http.Mock
                 }
                 var value = c.Value?.ToString();
 
-                // A null or "*" value accepts the scenario at once, so criteria after it are not
+                // A null or "*" value accepts any field value; the criteria after it are still
                 // checked.
                 if (value == null || value == any)
                 {
-                    return true;
+                    continue;
                 }
 
                 var actualField = GetValueFromJson(c.Field, body);
@@ -400,6 +400,10 @@ namespace pribeRel.Services.Http.Mock
                 if (result == null)
                 {
                     return null;
+                }
+                if (result is JObject nested)
+                {
+                    result = nested.ToObject<IDictionary<string, object>>();
                 }
                 if (result is IDictionary<string, object>)
                 {
