@@ -174,14 +174,14 @@ namespace pribeRel.Services.Http.Mock
                 throw new MockError("MCK000001", "", "Could not find scenarios file for request to " + request.RequestUri.AbsolutePath);
             }
 
-            // URI template variables are added after body fields; a name present in both throws on
-            // the duplicate key.
+            // URI template variables are added after body fields; a name present in both takes the
+            // URI's value.
             var criteriaParameters = GetCriteriaParameters(await GetBodyParameters(request), uriVariables);
 
             IEnumerable<Scenario> scenarios = null;
             try
             {
-                scenarios = JsonConvert.DeserializeObject<IEnumerable<Scenario>>(_fileManager.GetContent(_testCaseName, scenariosLocation.ScenarioFile));
+                scenarios = JsonConvert.DeserializeObject<IEnumerable<Scenario>>(_fileManager.GetContent(scenariosLocation.Folder, scenariosLocation.ScenarioFile));
             }
             catch (Exception e)
             {
@@ -235,7 +235,7 @@ namespace pribeRel.Services.Http.Mock
             {
                 foreach (var pair in uriVariables)
                 {
-                    criteriaParameters.Add(pair.Key, pair.Value);
+                    criteriaParameters[pair.Key] = pair.Value;
                 }
             }
             return criteriaParameters;
@@ -259,7 +259,7 @@ namespace pribeRel.Services.Http.Mock
                     throw new CodedException(exceptionCode.ToString(), "", exceptionCode.GetDescription());
                 }
 
-                var content = scenario.Response == null ? String.Empty : _fileManager.GetContent(_testCaseName, scenario.Response);
+                var content = scenario.Response == null ? String.Empty : _fileManager.GetContent(location.Folder, scenario.Response);
 
                 response.Content = new StringContent(content);
 

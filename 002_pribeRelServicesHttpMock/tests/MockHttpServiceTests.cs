@@ -103,6 +103,16 @@ namespace pribeRel.Services.Http.Mock.Tests
         }
 
         [Fact]
+        public async Task A_configured_folder_gives_the_scenarios_and_their_response_files()
+        {
+            _service.Setup("case1");
+            var usual = new[] { await Send("GET", "/api/v2/usual-status"), await Send("GET", "/api/v2/usual-status"), await Send("GET", "/api/v2/usual-status") };
+
+            Assert.Equal(new[] { HttpStatusCode.OK, HttpStatusCode.OK, HttpStatusCode.ServiceUnavailable }, usual.Select(r => r.StatusCode));
+            Assert.Equal("{ \"status\": \"busy\" }", (await usual[2].Content.ReadAsStringAsync()).Trim());
+        }
+
+        [Fact]
         public async Task HitCount_rules_count_each_mapping_from_setup()
         {
             _service.Setup("default");
