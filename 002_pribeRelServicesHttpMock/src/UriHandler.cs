@@ -42,15 +42,20 @@ namespace pribeRel.Services.Http.Mock
                 return absUrl.Query
                     .TrimStart('?')
                     .Split(new[] { '&', ';' }, StringSplitOptions.RemoveEmptyEntries)
-                    .Select(parameter => parameter.Split(new[] { '=' }, StringSplitOptions.RemoveEmptyEntries))
-                    .GroupBy(parts => parts[0], parts => parts.Length > 2
+                    .Select(parameter => parameter.Split(new[] { '=' }, StringSplitOptions.None))
+                    .GroupBy(parts => Unescape(parts[0]), parts => Unescape(parts.Length > 2
                         ? string.Join("=", parts, 1, parts.Length - 1)
-                        : (parts.Length > 1 ? parts[1] : ""))
+                        : (parts.Length > 1 ? parts[1] : "")))
                     .ToDictionary(grouping => grouping.Key, grouping => string.Join(",", grouping));
             }
 
             return new Dictionary<string, string>();
 
+        }
+
+        private static string Unescape(string encoded)
+        {
+            return System.Uri.UnescapeDataString(encoded.Replace('+', ' '));
         }
 
         /// <summary>

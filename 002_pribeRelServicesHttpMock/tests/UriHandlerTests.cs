@@ -19,6 +19,7 @@ namespace pribeRel.Services.Http.Mock.Tests
             Assert.Empty(_handler.DecodeQueryParameters("http://localhost/p"));
 
             Assert.Equal("password", _handler.DecodeParameters("grant_type=password&username=bob")["grant_type"]);
+            Assert.Equal("YWJj==,a==b", _handler.DecodeParameters("token=YWJj==&token=a==b")["token"]);
             Assert.Throws<ArgumentNullException>(() => _handler.DecodeParameters(""));
         }
 
