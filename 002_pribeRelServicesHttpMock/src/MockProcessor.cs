@@ -270,17 +270,17 @@ namespace pribeRel.Services.Http.Mock
                     if (pair.Key == "Location")
                     {
                         // Hack to add the scheme and host on to the location if it's not already there
-                        var location1 = pair.Value;
+                        var locationHeader = pair.Value;
                         // A relative location such as "/next" gets the request's scheme and host,
                         // except paths matching LocationWithoutDomainRegexPattern, which stay
                         // relative.
-                        if (!location1.ToLower().StartsWith("http", StringComparison.CurrentCulture))
+                        if (!locationHeader.ToLower().StartsWith("http", StringComparison.CurrentCulture))
                         {
                             var rx = new Regex(LocationWithoutDomainRegexPattern);
-                            var isMatch = rx.IsMatch(location1);
-                            location1 = isMatch ? location1 : request.RequestUri.GetLeftPart(UriPartial.Authority) + location1;
+                            var isMatch = rx.IsMatch(locationHeader);
+                            locationHeader = isMatch ? locationHeader : request.RequestUri.GetLeftPart(UriPartial.Authority) + locationHeader;
                         }
-                        response.Headers.Add(pair.Key, location1);
+                        response.Headers.Add(pair.Key, locationHeader);
                     }
                     else if (pair.Key == "Date")
                     {
@@ -327,26 +327,26 @@ namespace pribeRel.Services.Http.Mock
             }
 
             var operation = matches.Groups[1].Captures[0].Value;
-            var httpMethodHitCountConstraint = Convert.ToInt32(matches.Groups[2].Captures[0].Value);
+            var hitCountConstraint = Convert.ToInt32(matches.Groups[2].Captures[0].Value);
             switch (operation)
             {
                 case "<":
-                    return actualHitCount < httpMethodHitCountConstraint;
+                    return actualHitCount < hitCountConstraint;
                 case "<=":
-                    return actualHitCount <= httpMethodHitCountConstraint;
+                    return actualHitCount <= hitCountConstraint;
                 case ">":
-                    return actualHitCount > httpMethodHitCountConstraint;
+                    return actualHitCount > hitCountConstraint;
                 case ">=":
-                    return actualHitCount >= httpMethodHitCountConstraint;
+                    return actualHitCount >= hitCountConstraint;
                 case "==":
-                    return actualHitCount == httpMethodHitCountConstraint;
+                    return actualHitCount == hitCountConstraint;
                 case "!=":
-                    return actualHitCount != httpMethodHitCountConstraint;
+                    return actualHitCount != hitCountConstraint;
                 case "%":
                     // "% 3" matches hits 3, 6, 9 and so on; "% 0" throws DivideByZeroException.
-                    return actualHitCount % httpMethodHitCountConstraint == 0;
+                    return actualHitCount % hitCountConstraint == 0;
                 case "!%":
-                    return actualHitCount % httpMethodHitCountConstraint != 0;
+                    return actualHitCount % hitCountConstraint != 0;
                 default:
                     throw new InvalidOperationException("hitCount criteria operation must be one of: <, >, <=, >=, ==, !=, % or !%");
             }
@@ -391,12 +391,12 @@ namespace pribeRel.Services.Http.Mock
         object GetValueFromJson(string field, IDictionary<string, object> json)
         {
             var path = field?.Split('.') ?? new string[] { };
-            var jobject = json;
+            var currentLevel = json;
             object result = null;
 
             foreach (var item in path)
             {
-                result = GetValueForFieldPathComponent(item, jobject);
+                result = GetValueForFieldPathComponent(item, currentLevel);
                 if (result == null)
                 {
                     return null;
@@ -409,7 +409,7 @@ namespace pribeRel.Services.Http.Mock
                 {
                     // A non-dictionary value in the middle of a path leaves the previous level
                     // current for the next step.
-                    jobject = (IDictionary<string, object>)result;
+                    currentLevel = (IDictionary<string, object>)result;
                 }
             }
 

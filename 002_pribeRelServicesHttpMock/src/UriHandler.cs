@@ -67,8 +67,8 @@ namespace pribeRel.Services.Http.Mock
             {
                 throw new ArgumentNullException(nameof(paramString));
             }
-            const string baseUri = "http://localhost/query?";
-            return DecodeQueryParameters(baseUri + paramString);
+            const string placeholderUrl = "http://localhost/query?";
+            return DecodeQueryParameters(placeholderUrl + paramString);
         }
     }
 }
