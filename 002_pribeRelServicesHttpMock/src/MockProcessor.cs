@@ -221,11 +221,9 @@ namespace pribeRel.Services.Http.Mock
         {
             // A request without content, as with a typical GET, has no body fields.
             var content = request.Content == null ? string.Empty : await request.Content.ReadAsStringAsync();
-            var parameters =
-                string.IsNullOrEmpty(content) || request.Content.Headers.ContentType.MediaType == "application/json"
+            return string.IsNullOrEmpty(content) || request.Content.Headers.ContentType.MediaType == "application/json"
                 ? JsonConvert.DeserializeObject<IDictionary<string, object>>(content)
                 : _uriHandler.DecodeParameters(content).ToDictionary(p => p.Key, p => (object)p.Value);
-            return parameters;
         }
 
         IDictionary<string, object> GetCriteriaParameters(IDictionary<string, object> responseBody, IDictionary<string, string> uriVariables)
@@ -276,8 +274,7 @@ namespace pribeRel.Services.Http.Mock
                         // relative.
                         if (!locationHeader.ToLower().StartsWith("http", StringComparison.CurrentCulture))
                         {
-                            var rx = new Regex(LocationWithoutDomainRegexPattern);
-                            var isMatch = rx.IsMatch(locationHeader);
+                            var isMatch = new Regex(LocationWithoutDomainRegexPattern).IsMatch(locationHeader);
                             locationHeader = isMatch ? locationHeader : request.RequestUri.GetLeftPart(UriPartial.Authority) + locationHeader;
                         }
                         response.Headers.Add(pair.Key, locationHeader);
@@ -405,11 +402,11 @@ namespace pribeRel.Services.Http.Mock
                 {
                     result = nested.ToObject<IDictionary<string, object>>();
                 }
-                if (result is IDictionary<string, object>)
+                if (result is IDictionary<string, object> level)
                 {
                     // A non-dictionary value in the middle of a path leaves the previous level
                     // current for the next step.
-                    currentLevel = (IDictionary<string, object>)result;
+                    currentLevel = level;
                 }
             }
 
